@@ -2,6 +2,8 @@ using UnityEngine;
 
 public partial class CharacterFlip : MonoBehaviour
 {
+    public GameObject visual;
+
     void Update()
     {
         float moveInput = Input.GetAxisRaw("Horizontal");

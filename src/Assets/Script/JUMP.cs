@@ -5,6 +5,9 @@ public partial class JUMP : MonoBehaviour
     public float moveSpeed = 2.5f;
     public float jumpForce = 6.3f;
     private bool canJump = true;
+    private Rigidbody2D rb;
+    public LayerMask groundLayer;
+    private bool isGrounded;
 
     void Start()
     {

@@ -2,6 +2,9 @@ using UnityEngine;
 
 public partial class PlayerAnimation : MonoBehaviour
 {
+    private Animator Animator;
+    private float speed;
+
     void Start()
     {
         Animator = GetComponent<Animator>();

@@ -2,6 +2,8 @@ using UnityEngine;
 
 public partial class PlayerGravity : MonoBehaviour
 {
+    private Rigidbody2D rb;
+
     void Start()
     {
         rb = GetComponent<Rigidbody2D>();
