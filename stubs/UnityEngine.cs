@@ -106,7 +106,7 @@ public static class Physics2D
 {
     public static List<Collider2D> colliders = new();
 
-    public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance, int layerMask = ~(1 << 2)) => new()
+    public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance, int layerMask) => new()
     {
         collider = Enumerable.Range(0, 101).SelectMany(i => colliders.Where(c => (layerMask >> c.gameObject.layer & 1) == 1
             && c.OverlapPoint(new(origin.x + direction.x * distance * i / 100, origin.y + direction.y * distance * i / 100)))).FirstOrDefault()

@@ -3,6 +3,7 @@ using UnityEngine;
 public partial class PlayerGravity : MonoBehaviour
 {
     private Rigidbody2D rb;
+    public LayerMask groundLayer;
 
     void Start()
     {
@@ -23,7 +24,7 @@ public partial class PlayerGravity : MonoBehaviour
 
     bool IsGrounded()
     {
-        RaycastHit2D hit = Physics2D.Raycast(transform.position, Vector2.down, 0.1f);
+        RaycastHit2D hit = Physics2D.Raycast(transform.position, Vector2.down, 0.1f, groundLayer);
         return hit.collider != null;
     }
 }
